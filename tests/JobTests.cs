@@ -131,6 +131,8 @@ namespace WP.GatherExpert.Tests
                 {
                     Assert.Equal("旧名", Get<TextBox>(dialog, "textBoxName").Text);
                     Get<TextBox>(dialog, "textBoxName").Text = "新名";
+                    // Every stored value must now come back from the dialog's controls alone.
+                    dialog.Option = new GatherOption();
                     Get<Button>(dialog, "buttonOK").PerformClick();
                 });
                 GTask stored = GTask.GetAllTask().Single();
