@@ -12,6 +12,7 @@ namespace WP.GatherExpert
         public static string GetHtml(string url, string htmEncoding)
         {
             string string_all = string.Empty;
+            WebResponse webresponse = null;
             
             try
             {
@@ -19,7 +20,7 @@ namespace WP.GatherExpert
                 // Timeout is in milliseconds, so this is 30 seconds.
                 webrequest.Timeout = 1000 * 30;
                 webrequest.Headers.Set("Pragma", "no-cache");
-                WebResponse webresponse = webrequest.GetResponse();
+                webresponse = webrequest.GetResponse();
                 Stream mystream = webresponse.GetResponseStream();
                 Encoding encode = null;
                 
@@ -40,6 +41,9 @@ namespace WP.GatherExpert
             }
             catch
             {
+                // A read or encoding failure after the response came still releases it.
+                if (webresponse != null)
+                    webresponse.Close();
                 return null;
             }
             return string_all;

@@ -37,11 +37,11 @@ namespace WP.GatherExpert
 			if (string.Compare(name, "a", true) == 0)
 			{
 				HtmlAttribute at = node.Attributes["href"];
-				if (at != null)
+				Uri uri;
+				// A link that is not a valid address is skipped, so the crawl goes on.
+				if (at != null && Uri.TryCreate(new Uri(url), at.Value, out uri))
 				{
-					string v = at.Value;
-					Uri uri = new Uri(new Uri(url), v);
-					v = uri.ToString();
+					string v = uri.ToString();
 					int n = v.IndexOf('#');
 					if (n > 0)
 					{

@@ -12,8 +12,8 @@ namespace WP.GatherExpert
         public FormFetchPost()
         {
             InitializeComponent();
-            // Turns off cross-thread checks for all controls so bw_DoWork can update the list box
-            // and progress bar from the worker thread.
+            // Cross-thread checks are off for all controls, as in FormMain; bw_DoWork still hands
+            // its list box and progress bar changes to the UI thread with Invoke.
             Control.CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -29,12 +29,12 @@ namespace WP.GatherExpert
         private void _AddLog(string str, params object[] args)
         {
             string tmpstr = string.Format(str, args);
-            this.listBox1.Items.Add(tmpstr);
+            AddLog(tmpstr);
         }
 
         public void AddLog(string str)
         {
-            this.listBox1.Items.Add(str);
+            this.Invoke((MethodInvoker)delegate { this.listBox1.Items.Add(str); });
         }
 
         /// <summary>
@@ -59,9 +59,12 @@ namespace WP.GatherExpert
             fetcher.GetAllUrl(all_url, gather_option.FetchURLOption);
             // The bar's maximum is set from the url count before the empty check, so with no urls
             // it stays at 0 of 0.
-            progressBar1.Maximum = all_url.Count;
-            progressBar1.Minimum = 0;
-            progressBar1.Value = 0;
+            this.Invoke((MethodInvoker)delegate
+            {
+                progressBar1.Maximum = all_url.Count;
+                progressBar1.Minimum = 0;
+                progressBar1.Value = 0;
+            });
             if (all_url.Count == 0)
             {
                 this._AddLog("最近没有更新文章");
@@ -73,8 +76,11 @@ namespace WP.GatherExpert
             {
                 // The value is j + 1, so for 5 urls the bar moves 1..5 and ends at Maximum
                 // exactly.
-                progressBar1.Value = j + 1;
-                progressBar1.Update();
+                this.Invoke((MethodInvoker)delegate
+                {
+                    progressBar1.Value = j + 1;
+                    progressBar1.Update();
+                });
 
                 string url = all_url[j];
 
@@ -128,7 +134,15 @@ namespace WP.GatherExpert
         {
             bw = new BackgroundWorker();
             bw.DoWork += new DoWorkEventHandler(bw_DoWork);
+            bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
             bw.RunWorkerAsync();
+        }
+
+        private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // An exception outside the per-url try ends the worker; it is shown in the log.
+            if (e.Error != null)
+                this.listBox1.Items.Add("采集时发生异常:" + e.Error.Message);
         }
     }
 

@@ -54,6 +54,7 @@ namespace WP.GatherExpert
                 form.TaskName = task.name;
                 form.Option.LoadXmlString(task.config);
                 DialogResult dr = form.ShowDialog(this);
+                form.Dispose();
                 if (dr != DialogResult.OK)
                     return;
 
@@ -69,6 +70,7 @@ namespace WP.GatherExpert
                 FormFetchPost formFetchPost = new FormFetchPost();
                 formFetchPost.Task = task;
                 formFetchPost.ShowDialog(this);
+                formFetchPost.Dispose();
                 UpdateGrid();
             }
             if (e.ColumnIndex == 4)
@@ -81,6 +83,7 @@ namespace WP.GatherExpert
                 FormPost form = new FormPost();
                 form.Task = task;
                 form.ShowDialog(this);
+                form.Dispose();
                 UpdateGrid();
             }
             if (e.ColumnIndex == 5)
@@ -88,6 +91,7 @@ namespace WP.GatherExpert
                 FormDelete form = new FormDelete();
                 form.Task = task;
                 DialogResult dr = form.ShowDialog(this);
+                form.Dispose();
                 if (dr != DialogResult.OK)
                     return;
                 UpdateGrid();
@@ -99,6 +103,7 @@ namespace WP.GatherExpert
             OptionForm form = new OptionForm();
             form.TaskName = "新建任务";
             DialogResult dr = form.ShowDialog(this);
+            form.Dispose();
             if (dr != DialogResult.OK)
                 return;
 

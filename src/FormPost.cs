@@ -268,6 +268,9 @@ namespace WP.GatherExpert
 
 		private void dataGridViewMain_CellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
+			if (e.RowIndex < 0)
+				return;
+
 			DataGridViewRow row = dataGridViewMain.Rows[e.RowIndex];
 			GGatherRecord rec = row.Tag as GGatherRecord;
 			if (e.ColumnIndex == 2)

@@ -107,9 +107,9 @@ namespace WP.GatherExpert
                 {
                     MySql.Data.MySqlClient.MySqlCommand cmd = BuildAddCommand(trans);
                     cmd.ExecuteNonQuery();
-                    // The new id is taken as the largest id in the table, which assumes ids grow
-                    // and no other insert lands between the two statements.
-                    cmd = new MySql.Data.MySqlClient.MySqlCommand("select max(ID) from " + GlobalInstance.Site.GetTableName("gather_expert_task"), GlobalInstance.Site.Connection, trans);
+                    // The new id is the one this connection's insert was given, whatever other
+                    // clients insert meanwhile.
+                    cmd = new MySql.Data.MySqlClient.MySqlCommand("select last_insert_id()", GlobalInstance.Site.Connection, trans);
                     System.Data.IDataReader dr = cmd.ExecuteReader();
                     if (!dr.Read())
                     {

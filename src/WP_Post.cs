@@ -75,7 +75,7 @@ namespace WP.GatherExpert
 					MySqlCommand cmd = BuildPostCommand(post, trans);
 					cmd.ExecuteNonQuery();
 
-					cmd = new MySqlCommand("select max(ID) from " + GlobalInstance.Site.GetTableName("posts"), GlobalInstance.Site.Connection, trans);
+					cmd = new MySqlCommand("select last_insert_id()", GlobalInstance.Site.Connection, trans);
 					MySqlDataReader reader = cmd.ExecuteReader();
 					if (!reader.Read())
 					{
@@ -99,7 +99,7 @@ namespace WP.GatherExpert
 					cmd.ExecuteNonQuery();
 
 					trans.Commit();
-					result.Success = true;
+					result = new GxResult();
 					return result;
 				}
 				catch (Exception err)

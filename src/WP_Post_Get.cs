@@ -12,7 +12,7 @@ namespace WP.GatherExpert
     {
         /// <summary>
         /// Rewrites attributes in place for the whole subtree. url must be absolute or new Uri(url)
-        /// throws UriFormatException.
+        /// throws UriFormatException; a src or href that is not a valid address is left as it is.
         /// </summary>
         private static void HandleNode(string url, HtmlNode node)
         {
@@ -24,8 +24,9 @@ namespace WP.GatherExpert
                 if (attr_src != null)
                 {
                     string src = attr_src.Value as string;
-                    Uri uri = new Uri(new Uri(url), src);
-                    attr_src.Value = uri.ToString();
+                    Uri uri;
+                    if (Uri.TryCreate(new Uri(url), src, out uri))
+                        attr_src.Value = uri.ToString();
                 }
             }
             //对于span节点替换
@@ -42,8 +43,9 @@ namespace WP.GatherExpert
                 if (attr_href != null)
                 {
                     string h = attr_href.Value as string;
-                    Uri uri = new Uri(new Uri(url), h);
-                    attr_href.Value = uri.ToString();
+                    Uri uri;
+                    if (Uri.TryCreate(new Uri(url), h, out uri))
+                        attr_href.Value = uri.ToString();
                 }
             }
             //递归处理子节点

@@ -167,12 +167,12 @@ namespace WP.GatherExpert.Tests
             using (PageServer site = new PageServer())
             {
                 string root = site.Root;
-                site.Pages["index.html"] = "<a href=\"list1.html\">列表</a><a href=\"/about.html\">关于</a><a href=\"post1.html#top\">一</a>";
+                site.Pages["index.html"] = "<a href=\"list1.html\">列表</a><a href=\"/about.html\">关于</a><a href=\"post1.html#top\">一</a><a href=\"http://a.example:8o/\">坏</a>";
                 site.Pages["list1.html"] = "<a href=\"list2.html\">下页</a><a href=\"post1.html\">一</a><a href=\"post2.html\">二</a>";
                 site.Pages["list2.html"] = "<a href=\"list1.html\">上页</a><a href=\"post3.html\">三</a>";
                 for (int i = 1; i <= 3; i++)
                     site.Pages["post" + i + ".html"] = "<html><h1>第" + i + "篇 - 示例站</h1><div class=\"body\"><p>正文" + i +
-                        "</p><img src=\"img/" + i + ".png\"><span onclick=\"ad()\">广告</span><a href=\"/more.html\">更多</a></div></html>";
+                        "</p><img src=\"img/" + i + ".png\"><span onclick=\"ad()\">广告</span><a href=\"/more.html\">更多</a><a href=\"http://a.example:8o/\">坏</a></div></html>";
 
                 GatherOption option = FullOption();
                 option.FetchURLOption.startUrlArray.Clear();
@@ -186,6 +186,8 @@ namespace WP.GatherExpert.Tests
 
                 using (FormFetchPost form = new FormFetchPost())
                 {
+                    // The worker must change the log and progress bar only on the UI thread.
+                    Control.CheckForIllegalCrossThreadCalls = true;
                     form.Task = task;
                     form.Show();
                     ListBox log = Get<ListBox>(form, "listBox1");
@@ -200,7 +202,7 @@ namespace WP.GatherExpert.Tests
                     string url = root + "post" + i + ".html";
                     object id = Scalar("select ID from wp_posts where post_title='第" + i + "篇'");
                     Assert.NotNull(id);
-                    Assert.Equal("<p>来源:" + url + "</p><p>正文" + i + "</p><img src=\"" + root + "img/" + i + ".png\"><a href=\"" + root + "more.html\">更多</a>",
+                    Assert.Equal("<p>来源:" + url + "</p><p>正文" + i + "</p><img src=\"" + root + "img/" + i + ".png\"><a href=\"" + root + "more.html\">更多</a><a href=\"http://a.example:8o/\">坏</a>",
                         Scalar("select post_content from wp_posts where ID=" + id));
                     Assert.Equal(2L, Convert.ToInt64(Scalar("select post_author from wp_posts where ID=" + id)));
                     Assert.Equal(1, Count("term_relationships", "term_taxonomy_id=2 and object_id=" + id));
