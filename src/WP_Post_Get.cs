@@ -110,15 +110,15 @@ namespace WP.GatherExpert
             string post_head = opt.PostOption.postHead;
             string post_end = opt.PostOption.postEnd;
 
-            GxResult<int, int> Index_under_2 = GStringHelper.FindString(html, title_head);
-            if (!Index_under_2.Success)
+            GxResult<int, int> titleHeadIndex = GStringHelper.FindString(html, title_head);
+            if (!titleHeadIndex.Success)
             {
                 result.Code = 2;
                 result.Message = GetReason((GetPostFaliedReason)result.Code);
                 return result;
             }
-            GxResult<int, int> Index_under_5 = GStringHelper.FindString(html, title_end, Index_under_2.ResultValue2 + 1);
-            if (!Index_under_5.Success)
+            GxResult<int, int> titleEndIndex = GStringHelper.FindString(html, title_end, titleHeadIndex.ResultValue2 + 1);
+            if (!titleEndIndex.Success)
             {
                 result.Code = 2;
                 result.Message = GetReason((GetPostFaliedReason)result.Code);
@@ -128,24 +128,24 @@ namespace WP.GatherExpert
             
             // Takes only the text strictly between the markers. E.g. head ends at 16 and the end
             // marker starts at 30: Substring(17, 13) covers 17..29.
-            string title = html.Substring(Index_under_2.ResultValue2 + 1, Index_under_5.ResultValue1 - 1 - (Index_under_2.ResultValue2 + 1) + 1);
+            string title = html.Substring(titleHeadIndex.ResultValue2 + 1, titleEndIndex.ResultValue1 - 1 - (titleHeadIndex.ResultValue2 + 1) + 1);
 
-            GxResult<int, int> Index_under_3 = GStringHelper.FindString(html, post_head, Index_under_5.ResultValue2 + 1);
-            if (!Index_under_3.Success)
+            GxResult<int, int> postHeadIndex = GStringHelper.FindString(html, post_head, titleEndIndex.ResultValue2 + 1);
+            if (!postHeadIndex.Success)
             {
                 result.Code = 3;
                 result.Message = GetReason((GetPostFaliedReason)result.Code);
                 return result;
             }
-            GxResult<int, int> Index_under_4 = GStringHelper.FindString(html, post_end, Index_under_3.ResultValue2 + 1);
-            if (!Index_under_4.Success)
+            GxResult<int, int> postEndIndex = GStringHelper.FindString(html, post_end, postHeadIndex.ResultValue2 + 1);
+            if (!postEndIndex.Success)
             {
                 result.Code = 3;
                 result.Message = GetReason((GetPostFaliedReason)result.Code);
                 return result;
             }
           
-            string post = html.Substring(Index_under_3.ResultValue2 + 1, Index_under_4.ResultValue1 - 1 - (Index_under_3.ResultValue2 + 1) + 1);
+            string post = html.Substring(postHeadIndex.ResultValue2 + 1, postEndIndex.ResultValue1 - 1 - (postHeadIndex.ResultValue2 + 1) + 1);
 
             // Links are made absolute before the delete strings are applied. Those strings then
             // match the re-serialized HTML, which can differ from the page source.
