@@ -41,7 +41,7 @@ namespace WP.GatherExpert
         {
             get
             {
-                return this.configElement.InnerText as string;
+                return this.configElement.InnerText;
             }
             set { this.configElement.InnerText = value; }
         }

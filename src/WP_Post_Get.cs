@@ -23,7 +23,7 @@ namespace WP.GatherExpert
                 HtmlAttribute attr_src = node.Attributes["src"];
                 if (attr_src != null)
                 {
-                    string src = attr_src.Value as string;
+                    string src = attr_src.Value;
                     Uri uri;
                     if (Uri.TryCreate(new Uri(url), src, out uri))
                         attr_src.Value = uri.ToString();
@@ -42,7 +42,7 @@ namespace WP.GatherExpert
                 HtmlAttribute attr_href = node.Attributes["href"];
                 if (attr_href != null)
                 {
-                    string h = attr_href.Value as string;
+                    string h = attr_href.Value;
                     Uri uri;
                     if (Uri.TryCreate(new Uri(url), h, out uri))
                         attr_href.Value = uri.ToString();
