@@ -55,10 +55,6 @@ namespace WP.GatherExpert
             }
         }
 
-        /// <summary>
-        /// TryGetPost casts its codes 1 to 3 into this enum, so those numbers must stay aligned
-        /// with the enum values.
-        /// </summary>
         public static string GetReason(GetPostFaliedReason r)
         {
             if (r == GetPostFaliedReason.GetHtmlFalied)
@@ -100,7 +96,7 @@ namespace WP.GatherExpert
             string html = DownLoad_HTML.GetHtml(url, opt.BasicOption.Encoding);
             if (html == null)
             {
-                result.Code = 1;
+                result.Code = (long)GetPostFaliedReason.GetHtmlFalied;
                 result.Message = GetReason((GetPostFaliedReason)result.Code);
                 return result;
             }
@@ -113,14 +109,14 @@ namespace WP.GatherExpert
             GxResult<int, int> titleHeadIndex = GStringHelper.FindString(html, title_head);
             if (!titleHeadIndex.Success)
             {
-                result.Code = 2;
+                result.Code = (long)GetPostFaliedReason.GetTitleFalied;
                 result.Message = GetReason((GetPostFaliedReason)result.Code);
                 return result;
             }
             GxResult<int, int> titleEndIndex = GStringHelper.FindString(html, title_end, titleHeadIndex.ResultValue2 + 1);
             if (!titleEndIndex.Success)
             {
-                result.Code = 2;
+                result.Code = (long)GetPostFaliedReason.GetTitleFalied;
                 result.Message = GetReason((GetPostFaliedReason)result.Code);
                 return result;
             }
@@ -133,14 +129,14 @@ namespace WP.GatherExpert
             GxResult<int, int> postHeadIndex = GStringHelper.FindString(html, post_head, titleEndIndex.ResultValue2 + 1);
             if (!postHeadIndex.Success)
             {
-                result.Code = 3;
+                result.Code = (long)GetPostFaliedReason.GetPostFalied;
                 result.Message = GetReason((GetPostFaliedReason)result.Code);
                 return result;
             }
             GxResult<int, int> postEndIndex = GStringHelper.FindString(html, post_end, postHeadIndex.ResultValue2 + 1);
             if (!postEndIndex.Success)
             {
-                result.Code = 3;
+                result.Code = (long)GetPostFaliedReason.GetPostFalied;
                 result.Message = GetReason((GetPostFaliedReason)result.Code);
                 return result;
             }
