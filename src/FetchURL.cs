@@ -79,7 +79,7 @@ namespace WP.GatherExpert
 			GetAllUrl(lucUrlArray, startUrl);
 			foreach (string uri in lucUrlArray)
 			{
-				if (FetchURLOption.IsMathPage(uri))
+				if (FetchURLOption.IsMatchPage(uri))
 				{
 					if (!IsStringIsArray(pageUrlArray, uri))
 					{
@@ -87,7 +87,7 @@ namespace WP.GatherExpert
 						pageUrlArray.Add(uri);
 					}
 				}
-				else if (FetchURLOption.IsMathPost(uri))
+				else if (FetchURLOption.IsMatchPost(uri))
 				{
 					if (!IsStringIsArray(urlArray, uri))
 					{

@@ -50,7 +50,7 @@ namespace WP.GatherExpert
 			}
 		}
 
-		public bool IsMathPage(string url)
+		public bool IsMatchPage(string url)
 		{
 			foreach (string s in pageUrlArray)
 			{
@@ -60,7 +60,7 @@ namespace WP.GatherExpert
 			return false;
 		}
 
-		public bool IsMathPost(string url)
+		public bool IsMatchPost(string url)
 		{
 			foreach (string s in postUrlArray)
 			{

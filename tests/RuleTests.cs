@@ -15,14 +15,14 @@ namespace WP.GatherExpert.Tests
             option.pageUrlArray.Add("http://a.example/list*.html");
             option.postUrlArray.Add("http://a.example/post?.html");
 
-            Assert.True(option.IsMathPage("http://a.example/list12.html"));
-            Assert.True(option.IsMathPage("HTTP://A.EXAMPLE/LIST2.HTML"));
-            Assert.False(option.IsMathPage("http://a.example/list.html"));
-            Assert.False(option.IsMathPage("http://a.example/list2.htm"));
-            Assert.False(option.IsMathPage("http://b.example/list2.html"));
-            Assert.True(option.IsMathPost("http://a.example/post.html"));
-            Assert.True(option.IsMathPost("http://a.example/post-77.html"));
-            Assert.False(option.IsMathPost("http://a.example/page1.html"));
+            Assert.True(option.IsMatchPage("http://a.example/list12.html"));
+            Assert.True(option.IsMatchPage("HTTP://A.EXAMPLE/LIST2.HTML"));
+            Assert.False(option.IsMatchPage("http://a.example/list.html"));
+            Assert.False(option.IsMatchPage("http://a.example/list2.htm"));
+            Assert.False(option.IsMatchPage("http://b.example/list2.html"));
+            Assert.True(option.IsMatchPost("http://a.example/post.html"));
+            Assert.True(option.IsMatchPost("http://a.example/post-77.html"));
+            Assert.False(option.IsMatchPost("http://a.example/page1.html"));
             Assert.False(GStringMatch.IsMatch("http://a.example/", "", true));
         }
 
