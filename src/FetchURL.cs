@@ -16,7 +16,7 @@ namespace WP.GatherExpert
 			set { _Loger = value; }
 		}
 
-		private bool IsStringIsArray(List<string> strArray, string str, bool ignoreCase)
+		private bool IsStringInArray(List<string> strArray, string str, bool ignoreCase)
 		{
 			foreach (string s in strArray)
 			{
@@ -26,9 +26,9 @@ namespace WP.GatherExpert
 			return false;
 		}
 
-		private bool IsStringIsArray(List<string> strArray, string str)
+		private bool IsStringInArray(List<string> strArray, string str)
 		{
-			return IsStringIsArray(strArray, str, true);
+			return IsStringInArray(strArray, str, true);
 		}
 
 		private void GetAllUrl(List<string> urlArray, string url, HtmlNode node)
@@ -47,7 +47,7 @@ namespace WP.GatherExpert
 					{
 						v = v.Substring(0, n);
 					}
-					if (!IsStringIsArray(urlArray, v))
+					if (!IsStringInArray(urlArray, v))
 					{
 						urlArray.Add(v);
 					}
@@ -81,7 +81,7 @@ namespace WP.GatherExpert
 			{
 				if (FetchURLOption.IsMatchPage(uri))
 				{
-					if (!IsStringIsArray(pageUrlArray, uri))
+					if (!IsStringInArray(pageUrlArray, uri))
 					{
 						_AddLog("采集到列表页:{0}",  uri);
 						pageUrlArray.Add(uri);
@@ -89,9 +89,9 @@ namespace WP.GatherExpert
 				}
 				else if (FetchURLOption.IsMatchPost(uri))
 				{
-					if (!IsStringIsArray(urlArray, uri))
+					if (!IsStringInArray(urlArray, uri))
 					{
-						if (IsStringIsArray(beforeFetchedUrl, uri))
+						if (IsStringInArray(beforeFetchedUrl, uri))
 						{
 							_AddLog("忽略以前采集过的文章:{0}", uri);
 						}
@@ -113,7 +113,7 @@ namespace WP.GatherExpert
 				string strFetchPageUrl = null;
 				foreach (string strPageUrl in pageUrlArray)
 				{
-					if (!IsStringIsArray(fetchedPageUrlArray, strPageUrl))
+					if (!IsStringInArray(fetchedPageUrlArray, strPageUrl))
 					{
 						strFetchPageUrl = strPageUrl;
 						break;
