@@ -9,13 +9,13 @@ namespace WP.GatherExpert
         /// Wildcard match with * and ?. An empty or null text or pattern always gives false.
         /// Ignoring case folds both sides with ToUpper.
         /// </summary>
-        public static bool IsMatch(string str, string strMatch, bool m_bIngoreCase)
+        public static bool IsMatch(string str, string strMatch, bool ignoreCase)
         {
             if (string.IsNullOrEmpty(str))
                 return false;
             if (string.IsNullOrEmpty(strMatch))
                 return false;
-            if (m_bIngoreCase)
+            if (ignoreCase)
             {
                 str = str.ToUpper();
                 strMatch = strMatch.ToUpper();
