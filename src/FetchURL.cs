@@ -75,9 +75,9 @@ namespace WP.GatherExpert
 
 		private void GetAllUrl(List<string> pageUrlArray, List<string> fetchedPageUrlArray, List<string> urlArray, string startUrl, FetchURLOption FetchURLOption)
 		{
-			List<string> lucUrlArray = new List<string>();
-			GetAllUrl(lucUrlArray, startUrl);
-			foreach (string uri in lucUrlArray)
+			List<string> linkedUrlArray = new List<string>();
+			GetAllUrl(linkedUrlArray, startUrl);
+			foreach (string uri in linkedUrlArray)
 			{
 				if (FetchURLOption.IsMatchPage(uri))
 				{
