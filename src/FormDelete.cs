@@ -58,7 +58,6 @@ namespace WP.GatherExpert
         {
             GxResult sr = new GxResult(false, "未知错误");
 
-            MySqlHelper data = new MySqlHelper(GlobalInstance.Site.Connection);
             // Every delete runs in one transaction on the shared site connection, so a failure in
             // any step rolls back all earlier steps.
             using (MySqlTransaction trans = GlobalInstance.Site.Connection.BeginTransaction())

@@ -193,7 +193,6 @@ namespace WP.GatherExpert
 		public GxResult DoDelete()
 		{
 			GxResult result = new GxResult(false, "未知错误");
-			MySqlHelper helper = new MySqlHelper(GlobalInstance.Site.Connection);
 			using (MySqlTransaction trans = GlobalInstance.Site.Connection.BeginTransaction())
 			{
 				try

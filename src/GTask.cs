@@ -73,7 +73,6 @@ namespace WP.GatherExpert
         public GxResult UpdateToDatabase()
         {
             GxResult rv = new GxResult(false, "未知错误");
-            MySqlHelper helper = new MySqlHelper(GlobalInstance.Site.Connection);
             using (MySql.Data.MySqlClient.MySqlTransaction trans = GlobalInstance.Site.Connection.BeginTransaction())
             {
                 try
@@ -100,7 +99,6 @@ namespace WP.GatherExpert
         public GxResult AddToDatabase()
         {
             GxResult rv = new GxResult(false, "未知错误");
-            MySqlHelper helper = new MySqlHelper(GlobalInstance.Site.Connection);
             using (MySql.Data.MySqlClient.MySqlTransaction trans = GlobalInstance.Site.Connection.BeginTransaction())
             {
                 try

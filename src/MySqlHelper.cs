@@ -8,13 +8,6 @@ namespace WP.GatherExpert
     /// </summary>
     public class MySqlHelper
     {
-        private MySqlConnection connection;
-
-        public MySqlHelper(MySqlConnection connection)
-        {
-            this.connection = connection;
-        }
-
         /// <summary>
         /// 在给定的连接上执行SQL，返回结果表
         /// </summary>

@@ -67,7 +67,6 @@ namespace WP.GatherExpert
 		public static GxResult Post(GPost post, int taskID)
 		{
 			GxResult result = new GxResult(false, "未知错误");
-			MySqlHelper helper = new MySqlHelper(GlobalInstance.Site.Connection);
 			using (MySqlTransaction trans = GlobalInstance.Site.Connection.BeginTransaction())
 			{
 				try
